@@ -1882,6 +1882,7 @@ public class Menu : MonoBehaviour {
 							CAR9_BUYED = PlayerPrefs.GetInt("CAR9_UNLOCK");
 						}
 						
+						PlayerPrefs.SetInt("PLAYER_COINS", MAIN.PLAYER_COINS);
 						// The window closes and returns to the list whether or not the purchase
 						// went through.
 						BUY_CAR_WIN.SetActive(false);
@@ -2348,6 +2349,7 @@ public class Menu : MonoBehaviour {
 						// CAR_SELECTED is static, so it keeps its value after the scene load
 						// below.
 						CAR_SELECTED = CAR_LISTED;
+						MAP_SELECTED = MAP_LISTED;
 						
 						// The track number is used directly as the scene index, so track n must be
 						// scene n in the build list.
