@@ -288,7 +288,7 @@ public class MAIN : MonoBehaviour {
             // Colour bands: above 50 is green, 26 to 50 is amber, 25 and below is red.
             BENZIN_TEXT.GetComponent<TextMesh>().color = new Color(0, 255, 0, 0.9f);
          }if(PLAYER_BENZIN < 51 & PLAYER_BENZIN > 25){
-            BENZIN_TEXT.GetComponent<TextMesh>().color = new Color(255, 200, 0, 0.9f);
+            BENZIN_TEXT.GetComponent<TextMesh>().color = new Color(1, 0.78f, 0, 0.9f);
          }if(PLAYER_BENZIN < 26){
             BENZIN_TEXT.GetComponent<TextMesh>().color = new Color(255, 0, 0, 0.9f);
          }if(PLAYER_BENZIN > 100){

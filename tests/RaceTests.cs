@@ -32,7 +32,7 @@ public class RaceTests {
       Assert.Equal(MAIN.PLAYER_BENZIN.ToString(), Text("BENZIN_TEXT"));
 
       play.Do("gas 0");
-      foreach ((int fuel, float red, float green) in new[] { (51, 0f, 255f), (50, 255f, 200f), (26, 255f, 200f), (25, 255f, 0f) }) {
+      foreach ((int fuel, float red, float green) in new[] { (51, 0f, 255f), (50, 1f, 0.78f), (26, 1f, 0.78f), (25, 255f, 0f) }) {
          MAIN.PLAYER_BENZIN = fuel;
          play.Do("frames 15");
          Color colour = Runtime.FindActive("BENZIN_TEXT").GetComponent<TextMesh>().color;
