@@ -86,8 +86,8 @@ public class MAIN : MonoBehaviour {
       }
       // The coin and checkpoint sets for the first lap are spawned at a fixed world point with
       // this object's rotation.
-      GameObject COINS = Instantiate(MAP1_COINS, new Vector3(382.5175f, 3.413762f, 132.3614f), this.transform.rotation) as GameObject;
-      GameObject CHECK = Instantiate(MAP1_CHECKS, new Vector3(382.5175f, 3.413762f, 132.3614f), this.transform.rotation) as GameObject;
+      Instantiate(MAP1_COINS, new Vector3(382.5175f, 3.413762f, 132.3614f), this.transform.rotation);
+      Instantiate(MAP1_CHECKS, new Vector3(382.5175f, 3.413762f, 132.3614f), this.transform.rotation);
       // All static run counters are reset here because static fields survive a scene reload.
       CAN_CONTROLS = 1;
       PLAYER_LAPS = 0;
@@ -249,8 +249,8 @@ public class MAIN : MonoBehaviour {
                PLAYER_LAPS ++;
                // A new set of coins and checkpoints is spawned for the next lap at the same point
                // Start uses.
-               GameObject COINS = Instantiate(MAP1_COINS, new Vector3(382.5175f, 3.413762f, 132.3614f), this.transform.rotation) as GameObject;
-               GameObject CHECK = Instantiate(MAP1_CHECKS, new Vector3(382.5175f, 3.413762f, 132.3614f), this.transform.rotation) as GameObject;
+               Instantiate(MAP1_COINS, new Vector3(382.5175f, 3.413762f, 132.3614f), this.transform.rotation);
+               Instantiate(MAP1_CHECKS, new Vector3(382.5175f, 3.413762f, 132.3614f), this.transform.rotation);
                PLAYER_COINS_CURRENT += 100;
                restart_lap = 1;
             }
@@ -260,8 +260,8 @@ public class MAIN : MonoBehaviour {
                   Handheld.Vibrate();
                }
                PLAYER_LAPS ++;
-               GameObject COINS = Instantiate(MAP1_COINS, new Vector3(382.5175f, 3.413762f, 132.3614f), this.transform.rotation) as GameObject;
-               GameObject CHECK = Instantiate(MAP1_CHECKS, new Vector3(382.5175f, 3.413762f, 132.3614f), this.transform.rotation) as GameObject;
+               Instantiate(MAP1_COINS, new Vector3(382.5175f, 3.413762f, 132.3614f), this.transform.rotation);
+               Instantiate(MAP1_CHECKS, new Vector3(382.5175f, 3.413762f, 132.3614f), this.transform.rotation);
                PLAYER_COINS_CURRENT += 100;
                restart_lap = 1;
             }   
