@@ -272,9 +272,9 @@ public class MAIN : MonoBehaviour {
             // cannot move under the game-over screen.
             CAN_CONTROLS = 0;
             CarControllerV2.motorInput = 0f;
-            FALIED_COINS_TEXT.GetComponent<TextMesh>().text = string.Empty + PLAYER_COINS_CURRENT + "  (BEST: "+ BEST_COINS + " )";
-            FALIED_LAPS_TEXT.GetComponent<TextMesh>().text = string.Empty + PLAYER_LAPS + "  (BEST: "+ BEST_LAPS + " )";
-            FALIED_CHECKPOIMTS_TEXT.GetComponent<TextMesh>().text = string.Empty + PLAYER_CHECKPOINT + "  (BEST: "+ BEST_CHECKPOINTS + " )"; 
+            FALIED_COINS_TEXT.GetComponent<TextMesh>().text = "" + PLAYER_COINS_CURRENT + "  (BEST: "+ BEST_COINS + " )";
+            FALIED_LAPS_TEXT.GetComponent<TextMesh>().text = "" + PLAYER_LAPS + "  (BEST: "+ BEST_LAPS + " )";
+            FALIED_CHECKPOIMTS_TEXT.GetComponent<TextMesh>().text = "" + PLAYER_CHECKPOINT + "  (BEST: "+ BEST_CHECKPOINTS + " )"; 
             HUD.SetActive(false);
             MOBILE_GUI.SetActive(false);
             FALIED_WIN.SetActive(true);
@@ -396,9 +396,9 @@ public class MAIN : MonoBehaviour {
             }
          }
          //BENZIN END---------------------------------------------------------------------------
-         BENZIN_TEXT.GetComponent<TextMesh>().text = PLAYER_BENZIN + string.Empty;
-         COIN_TEXT.GetComponent<TextMesh>().text = string.Empty + PLAYER_COINS_CURRENT;
-         CHECKPOINT_TEXT.GetComponent<TextMesh>().text = string.Empty + PLAYER_CHECKPOINT;
+         BENZIN_TEXT.GetComponent<TextMesh>().text = PLAYER_BENZIN + "";
+         COIN_TEXT.GetComponent<TextMesh>().text = "" + PLAYER_COINS_CURRENT;
+         CHECKPOINT_TEXT.GetComponent<TextMesh>().text = "" + PLAYER_CHECKPOINT;
          LAPS_TEXT.GetComponent<TextMesh>().text = "LAP: " + PLAYER_LAPS;
       }
    }

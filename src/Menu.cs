@@ -244,7 +244,7 @@ public class Menu : MonoBehaviour {
 			
 			GUI.skin = main;
 		   
-			GUI.Box (new Rect(0, 0, Screen.width, Screen.height), string.Empty, "Box");
+			GUI.Box (new Rect(0, 0, Screen.width, Screen.height), "", "Box");
 		
 		}       
 		   
