@@ -218,23 +218,23 @@ public class Menu : MonoBehaviour {
 	/// Copies of the CARn_UNLOCK settings. 1 means locked and 0 means bought; the list screens test
 	/// for == 1 to show the lock.
 	/// </summary>
-	int CAR2_BUYED;
-	int CAR3_BUYED;
-	int CAR4_BUYED;
-	int CAR5_BUYED;
-	int CAR6_BUYED;
-	int CAR7_BUYED;
-	int CAR8_BUYED;
-	int CAR9_BUYED;
+	int CAR2_LOCKED;
+	int CAR3_LOCKED;
+	int CAR4_LOCKED;
+	int CAR5_LOCKED;
+	int CAR6_LOCKED;
+	int CAR7_LOCKED;
+	int CAR8_LOCKED;
+	int CAR9_LOCKED;
 	
 	/// <summary>
 	/// Same locked = 1 rule as the car flags, for tracks 2 to 5. Track 1 has no flag and is always
 	/// open.
 	/// </summary>
-	int MAP2_BUYED;
-	int MAP3_BUYED;
-	int MAP4_BUYED;
-	int MAP5_BUYED;
+	int MAP2_LOCKED;
+	int MAP3_LOCKED;
+	int MAP4_LOCKED;
+	int MAP5_LOCKED;
 	
 	void OnGUI ( ){
 	   
@@ -409,19 +409,19 @@ public class Menu : MonoBehaviour {
 			PlayerPrefs.SetInt("FIRST", 1);                    
 		}
 		
-		MAP2_BUYED = PlayerPrefs.GetInt("MAP2_UNLOCK");
-		MAP3_BUYED = PlayerPrefs.GetInt("MAP3_UNLOCK");
-		MAP4_BUYED = PlayerPrefs.GetInt("MAP4_UNLOCK");
-		MAP5_BUYED = PlayerPrefs.GetInt("MAP5_UNLOCK");
+		MAP2_LOCKED = PlayerPrefs.GetInt("MAP2_UNLOCK");
+		MAP3_LOCKED = PlayerPrefs.GetInt("MAP3_UNLOCK");
+		MAP4_LOCKED = PlayerPrefs.GetInt("MAP4_UNLOCK");
+		MAP5_LOCKED = PlayerPrefs.GetInt("MAP5_UNLOCK");
 		
-		CAR2_BUYED = PlayerPrefs.GetInt("CAR2_UNLOCK");
-		CAR3_BUYED = PlayerPrefs.GetInt("CAR3_UNLOCK");
-		CAR4_BUYED = PlayerPrefs.GetInt("CAR4_UNLOCK");
-		CAR5_BUYED = PlayerPrefs.GetInt("CAR5_UNLOCK");
-		CAR6_BUYED = PlayerPrefs.GetInt("CAR6_UNLOCK");
-		CAR7_BUYED = PlayerPrefs.GetInt("CAR7_UNLOCK");
-		CAR8_BUYED = PlayerPrefs.GetInt("CAR8_UNLOCK");
-		CAR9_BUYED = PlayerPrefs.GetInt("CAR9_UNLOCK");
+		CAR2_LOCKED = PlayerPrefs.GetInt("CAR2_UNLOCK");
+		CAR3_LOCKED = PlayerPrefs.GetInt("CAR3_UNLOCK");
+		CAR4_LOCKED = PlayerPrefs.GetInt("CAR4_UNLOCK");
+		CAR5_LOCKED = PlayerPrefs.GetInt("CAR5_UNLOCK");
+		CAR6_LOCKED = PlayerPrefs.GetInt("CAR6_UNLOCK");
+		CAR7_LOCKED = PlayerPrefs.GetInt("CAR7_UNLOCK");
+		CAR8_LOCKED = PlayerPrefs.GetInt("CAR8_UNLOCK");
+		CAR9_LOCKED = PlayerPrefs.GetInt("CAR9_UNLOCK");
 		 
 		CAR1_BENZIN = PlayerPrefs.GetFloat("CAR1_BENZIN");
 		CAR1_RPM = PlayerPrefs.GetInt("CAR1_RPM");
@@ -1823,7 +1823,7 @@ public class Menu : MonoBehaviour {
 							// 0 marks the car as bought; see the first-run defaults.
 							PlayerPrefs.SetInt("CAR2_UNLOCK", 0);
 							
-							CAR2_BUYED = PlayerPrefs.GetInt("CAR2_UNLOCK");
+							CAR2_LOCKED = PlayerPrefs.GetInt("CAR2_UNLOCK");
 						}
 						if (CAR_LISTED == 3 & MAIN.PLAYER_COINS >= 2000){
 							
@@ -1831,7 +1831,7 @@ public class Menu : MonoBehaviour {
 							
 							PlayerPrefs.SetInt("CAR3_UNLOCK", 0);
 	
-							CAR3_BUYED = PlayerPrefs.GetInt("CAR3_UNLOCK");
+							CAR3_LOCKED = PlayerPrefs.GetInt("CAR3_UNLOCK");
 						}
 						if (CAR_LISTED == 4 & MAIN.PLAYER_COINS >= 4000){
 							
@@ -1839,7 +1839,7 @@ public class Menu : MonoBehaviour {
 							
 							PlayerPrefs.SetInt("CAR4_UNLOCK", 0);
 							
-							CAR4_BUYED = PlayerPrefs.GetInt("CAR4_UNLOCK");
+							CAR4_LOCKED = PlayerPrefs.GetInt("CAR4_UNLOCK");
 						}
 						if (CAR_LISTED == 5 & MAIN.PLAYER_COINS >= 5500){
 							
@@ -1847,7 +1847,7 @@ public class Menu : MonoBehaviour {
 							
 							PlayerPrefs.SetInt("CAR5_UNLOCK", 0);
 							
-							CAR5_BUYED = PlayerPrefs.GetInt("CAR5_UNLOCK");
+							CAR5_LOCKED = PlayerPrefs.GetInt("CAR5_UNLOCK");
 						}
 						if (CAR_LISTED == 6 & MAIN.PLAYER_COINS >= 6800){
 							
@@ -1855,7 +1855,7 @@ public class Menu : MonoBehaviour {
 							
 							PlayerPrefs.SetInt("CAR6_UNLOCK", 0);
 							
-							CAR6_BUYED = PlayerPrefs.GetInt("CAR6_UNLOCK");
+							CAR6_LOCKED = PlayerPrefs.GetInt("CAR6_UNLOCK");
 						}
 						if (CAR_LISTED == 7 & MAIN.PLAYER_COINS >= 7500){
 							
@@ -1863,7 +1863,7 @@ public class Menu : MonoBehaviour {
 							
 							PlayerPrefs.SetInt("CAR7_UNLOCK", 0);
 	
-							CAR7_BUYED = PlayerPrefs.GetInt("CAR7_UNLOCK");
+							CAR7_LOCKED = PlayerPrefs.GetInt("CAR7_UNLOCK");
 						}
 						if (CAR_LISTED == 8 & MAIN.PLAYER_COINS >= 8700){
 							
@@ -1871,7 +1871,7 @@ public class Menu : MonoBehaviour {
 							
 							PlayerPrefs.SetInt("CAR8_UNLOCK", 0);
 							
-							CAR8_BUYED = PlayerPrefs.GetInt("CAR8_UNLOCK");
+							CAR8_LOCKED = PlayerPrefs.GetInt("CAR8_UNLOCK");
 						}
 						if (CAR_LISTED == 9 & MAIN.PLAYER_COINS >= 10000){
 							
@@ -1879,7 +1879,7 @@ public class Menu : MonoBehaviour {
 						
 							PlayerPrefs.SetInt("CAR9_UNLOCK", 0);
 
-							CAR9_BUYED = PlayerPrefs.GetInt("CAR9_UNLOCK");
+							CAR9_LOCKED = PlayerPrefs.GetInt("CAR9_UNLOCK");
 						}
 						
 						PlayerPrefs.SetInt("PLAYER_COINS", MAIN.PLAYER_COINS);
@@ -1996,7 +1996,7 @@ public class Menu : MonoBehaviour {
 				UPGRADE_RPM.GetComponent<TextMesh>().text =  "" + CAR2_RPM_STATUS + " / 20";
 				
 				// Locked car: hide select and upgrade, and show the price and the buy button.
-				if (CAR2_BUYED == 1){
+				if (CAR2_LOCKED == 1){
 				
 					SEL_cAR_BUT.SetActive(false);
 					
@@ -2036,7 +2036,7 @@ public class Menu : MonoBehaviour {
 				UPGRADE_SPEED.GetComponent<TextMesh>().text = "" + CAR3_SPEED_STATUS + " / 20";
 				UPGRADE_RPM.GetComponent<TextMesh>().text =  "" + CAR3_RPM_STATUS + " / 20";
 				
-				if (CAR3_BUYED == 1){
+				if (CAR3_LOCKED == 1){
 				
 					SEL_cAR_BUT.SetActive(false);
 					
@@ -2076,7 +2076,7 @@ public class Menu : MonoBehaviour {
 				UPGRADE_SPEED.GetComponent<TextMesh>().text = "" + CAR4_SPEED_STATUS + " / 20";
 				UPGRADE_RPM.GetComponent<TextMesh>().text =  "" + CAR4_RPM_STATUS + " / 20";
 				
-				if (CAR4_BUYED == 1){
+				if (CAR4_LOCKED == 1){
 				
 					SEL_cAR_BUT.SetActive(false);
 					
@@ -2116,7 +2116,7 @@ public class Menu : MonoBehaviour {
 				UPGRADE_SPEED.GetComponent<TextMesh>().text = "" + CAR5_SPEED_STATUS + " / 20";
 				UPGRADE_RPM.GetComponent<TextMesh>().text =  "" + CAR5_RPM_STATUS + " / 20";
 				
-				if (CAR5_BUYED == 1){
+				if (CAR5_LOCKED == 1){
 				
 					SEL_cAR_BUT.SetActive(false);
 					
@@ -2156,7 +2156,7 @@ public class Menu : MonoBehaviour {
 				UPGRADE_SPEED.GetComponent<TextMesh>().text = "" + CAR6_SPEED_STATUS + " / 20";
 				UPGRADE_RPM.GetComponent<TextMesh>().text =  "" + CAR6_RPM_STATUS + " / 20";
 				
-				if (CAR6_BUYED == 1){
+				if (CAR6_LOCKED == 1){
 				
 					SEL_cAR_BUT.SetActive(false);
 					
@@ -2196,7 +2196,7 @@ public class Menu : MonoBehaviour {
 				UPGRADE_SPEED.GetComponent<TextMesh>().text = "" + CAR7_SPEED_STATUS + " / 20";
 				UPGRADE_RPM.GetComponent<TextMesh>().text =  "" + CAR7_RPM_STATUS + " / 20";
 				
-				if (CAR7_BUYED == 1){
+				if (CAR7_LOCKED == 1){
 				
 					SEL_cAR_BUT.SetActive(false);
 					
@@ -2236,7 +2236,7 @@ public class Menu : MonoBehaviour {
 				UPGRADE_SPEED.GetComponent<TextMesh>().text = "" + CAR8_SPEED_STATUS + " / 20";
 				UPGRADE_RPM.GetComponent<TextMesh>().text =  "" + CAR8_RPM_STATUS + " / 20";
 				
-				if (CAR8_BUYED == 1){
+				if (CAR8_LOCKED == 1){
 				
 					SEL_cAR_BUT.SetActive(false);
 					
@@ -2276,7 +2276,7 @@ public class Menu : MonoBehaviour {
 				UPGRADE_SPEED.GetComponent<TextMesh>().text = "" + CAR9_SPEED_STATUS + " / 20";
 				UPGRADE_RPM.GetComponent<TextMesh>().text =  "" + CAR9_RPM_STATUS + " / 20";
 				
-				if (CAR9_BUYED == 1){
+				if (CAR9_LOCKED == 1){
 				
 					SEL_cAR_BUT.SetActive(false);
 					
@@ -2438,7 +2438,7 @@ public class Menu : MonoBehaviour {
 						
 						PlayerPrefs.SetInt("MAP2_UNLOCK", 0);
 						
-						MAP2_BUYED = PlayerPrefs.GetInt("MAP2_UNLOCK");
+						MAP2_LOCKED = PlayerPrefs.GetInt("MAP2_UNLOCK");
 					}
 					if (hit.collider.gameObject == MAP_ACCEPT & MAP_LISTED == 3 & MAIN.PLAYER_COINS >= 1500){
 						
@@ -2448,7 +2448,7 @@ public class Menu : MonoBehaviour {
 						
 						PlayerPrefs.SetInt("MAP3_UNLOCK", 0);
 						
-						MAP3_BUYED = PlayerPrefs.GetInt("MAP3_UNLOCK");
+						MAP3_LOCKED = PlayerPrefs.GetInt("MAP3_UNLOCK");
 					}
 					if (hit.collider.gameObject == MAP_ACCEPT & MAP_LISTED == 4 & MAIN.PLAYER_COINS >= 2500){
 						
@@ -2458,7 +2458,7 @@ public class Menu : MonoBehaviour {
 						
 						PlayerPrefs.SetInt("MAP4_UNLOCK", 0);
 						
-						MAP4_BUYED = PlayerPrefs.GetInt("MAP4_UNLOCK");
+						MAP4_LOCKED = PlayerPrefs.GetInt("MAP4_UNLOCK");
 					}
 					if (hit.collider.gameObject == MAP_ACCEPT & MAP_LISTED == 5 & MAIN.PLAYER_COINS >= 3500){
 						
@@ -2468,7 +2468,7 @@ public class Menu : MonoBehaviour {
 						
 						PlayerPrefs.SetInt("MAP5_UNLOCK", 0);
 						
-						MAP5_BUYED = PlayerPrefs.GetInt("MAP5_UNLOCK");
+						MAP5_LOCKED = PlayerPrefs.GetInt("MAP5_UNLOCK");
 					}
 					
 					// Accept closes the window whether or not the purchase went through.
@@ -2547,7 +2547,7 @@ public class Menu : MonoBehaviour {
 			}
 			else if (MAP_LISTED == 2)
 			{
-				if (MAP2_BUYED == 1)
+				if (MAP2_LOCKED == 1)
 				{
 					LOCK_ICON2.SetActive(true);
 					MAP_SELECT2.SetActive(false);	
@@ -2566,7 +2566,7 @@ public class Menu : MonoBehaviour {
 			}
 			else if (MAP_LISTED == 3)
 			{
-				if (MAP3_BUYED == 1)
+				if (MAP3_LOCKED == 1)
 				{
 					LOCK_ICON2.SetActive(true);
 					MAP_SELECT2.SetActive(false);	
@@ -2585,7 +2585,7 @@ public class Menu : MonoBehaviour {
 			}
 			else if (MAP_LISTED == 4)
 			{
-				if (MAP4_BUYED == 1)
+				if (MAP4_LOCKED == 1)
 				{
 					LOCK_ICON2.SetActive(true);
 					MAP_SELECT2.SetActive(false);	
@@ -2604,7 +2604,7 @@ public class Menu : MonoBehaviour {
 			}
 			else if (MAP_LISTED == 5)
 			{
-				if (MAP5_BUYED == 1)
+				if (MAP5_LOCKED == 1)
 				{
 					LOCK_ICON2.SetActive(true);
 					MAP_SELECT2.SetActive(false);	
